@@ -1,0 +1,10 @@
+namespace InterFace
+{
+    public class PathHelp
+    {
+        /// <summary>
+        /// Relative path, so it resolves against the current working directory.
+        /// </summary>
+        public static readonly string SysPach = "Config\\SysService.xml";
+    }
+}
