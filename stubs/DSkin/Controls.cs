@@ -55,6 +55,14 @@ namespace DSkin.Controls
         public bool ShowButtonBorder { get; set; }
         public int TextPadding { get; set; }
         public TextRenderingHint TextRenderingHint { get; set; }
+
+        protected override void OnPaint(PaintEventArgs e)
+        {
+            e.Graphics.Clear(BaseColor);
+            if (ShowButtonBorder)
+                ControlPaint.DrawBorder(e.Graphics, ClientRectangle, ButtonBorderColor, ButtonBorderStyle.Solid);
+            TextRenderer.DrawText(e.Graphics, Text, Font, ClientRectangle, ForeColor, TextFormatFlags.HorizontalCenter | TextFormatFlags.VerticalCenter);
+        }
     }
 
     public class DSkinTextBox : TextBox
@@ -294,6 +302,7 @@ namespace DSkin.Controls
             SelectionMode = DataGridViewSelectionMode.FullRowSelect,
             BackgroundColor = Color.White
         };
+        private static readonly Bitmap Blank = new Bitmap(1, 1);
         private object dataSource;
 
         public DSkinGridList()
@@ -301,6 +310,11 @@ namespace DSkin.Controls
             Controls.Add(grid);
             grid.CellClick += (s, e) => RaiseItemEvent(ItemClick, e.RowIndex);
             grid.CellDoubleClick += (s, e) => RaiseItemEvent(ItemDoubleClick, e.RowIndex);
+            grid.CellFormatting += (s, e) =>
+            {
+                if (e.Value == null && grid.Columns[e.ColumnIndex] is DataGridViewImageColumn)
+                    e.Value = Blank;
+            };
         }
 
         public event EventHandler<DSkinGridListMouseEventArgs> ItemClick;
@@ -355,7 +369,7 @@ namespace DSkin.Controls
             foreach (DSkinGridListColumn column in Columns)
             {
                 DataGridViewColumn gridColumn = column.ItemType == ControlType.Image
-                    ? new DataGridViewImageColumn { DefaultCellStyle = { NullValue = null } }
+                    ? new DataGridViewImageColumn()
                     : (DataGridViewColumn)new DataGridViewTextBoxColumn();
                 gridColumn.HeaderText = column.Name;
                 gridColumn.Width = column.Width;
