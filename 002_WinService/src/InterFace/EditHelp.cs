@@ -22,7 +22,7 @@ namespace InterFace
         /// </summary>
         public List<T> GetList()
         {
-            if (!File.Exists(path))
+            if (!File.Exists(Path.GetFullPath(path)))
             {
                 return new List<T>();
             }

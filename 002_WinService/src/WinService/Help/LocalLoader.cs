@@ -3,6 +3,7 @@ using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Configuration.Install;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.ServiceProcess;
@@ -57,7 +58,7 @@ namespace WinService.Help
 
         public void LoadAssembly(string filepath)
         {
-            assembly = Assembly.LoadFrom(filepath);
+            assembly = Assembly.LoadFrom(Path.GetFullPath(filepath));
         }
 
         /// <summary>
