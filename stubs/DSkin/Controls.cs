@@ -142,6 +142,7 @@ namespace DSkin.Controls
     /// </summary>
     public class DSkinListItemTemplate : Control
     {
+        private readonly Dictionary<Control, AnchorStyles> anchors = new Dictionary<Control, AnchorStyles>();
         private object data;
 
         public Borders Borders { get; } = new Borders();
@@ -168,6 +169,27 @@ namespace DSkin.Controls
         protected void SendTask(string taskName, object taskData)
         {
             DSkinListBox.OnAcceptTask(new AcceptTaskEventArgs(taskName, taskData));
+        }
+
+        /// <summary>
+        /// The designer adds the children before it sets this item's size, so their anchors are
+        /// applied at the first layout, once that size is set.
+        /// </summary>
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            anchors[e.Control] = e.Control.Anchor;
+            e.Control.Anchor = AnchorStyles.Top | AnchorStyles.Left;
+        }
+
+        protected override void OnLayout(LayoutEventArgs levent)
+        {
+            foreach (KeyValuePair<Control, AnchorStyles> anchor in anchors.ToList())
+            {
+                anchors.Remove(anchor.Key);
+                anchor.Key.Anchor = anchor.Value;
+            }
+            base.OnLayout(levent);
         }
 
         internal void Bind(DSkinListBox listBox, object item)
