@@ -136,7 +136,7 @@ namespace Tests
         }
 
         [Fact]
-        public void StartThenStopFromAnItem()
+        public void StartFromAnItemInstallsAndStartsTheService()
         {
             Save("甲");
             Open();
@@ -154,8 +154,19 @@ namespace Tests
             Assert.True(waited);
             Assert.Equal(4, SystemServicesHelp.GetSystemServiceStatus(TestServiceInstaller.Name));
             Assert.NotSame(playImage, button.Image);
+        }
 
-            Ui.Click(button);
+        [Fact]
+        public void StopFromAnItemStopsTheRunningService()
+        {
+            Install();
+            SystemServicesHelp.SystemServiceOpen(TestServiceInstaller.Name);
+            Save("甲");
+            Open();
+            ContentItem item = Items[0];
+            Assert.Equal("服务正在运行", Label(item, "lblStatus"));
+
+            Ui.Click(Ui.Field<DuiPictureBox>(item, "btnStatic"));
             Ui.WaitFor(() => Label(item, "lblStatus") == "服务已暂停" && Application.OpenForms.Count == 1);
             Assert.Equal(1, SystemServicesHelp.GetSystemServiceStatus(TestServiceInstaller.Name));
         }
