@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Reflection;
 using System.Xml.Serialization;
 
 namespace InterFace
@@ -10,6 +11,8 @@ namespace InterFace
     /// </summary>
     public class EditHelp<T>
     {
+        private static readonly PropertyInfo IdProperty = typeof(T).GetProperty("Id");
+
         private readonly string path;
 
         public EditHelp(string path)
@@ -38,7 +41,7 @@ namespace InterFace
         public void Add(T t)
         {
             List<T> list = GetList();
-            typeof(T).GetProperty("Id").SetValue(t, Guid.NewGuid().ToString("N"), null);
+            IdProperty.SetValue(t, Guid.NewGuid().ToString("N"), null);
             list.Add(t);
             Save(list);
         }
@@ -49,7 +52,7 @@ namespace InterFace
         public void Del(string id)
         {
             List<T> list = GetList();
-            list.RemoveAll(t => (string)typeof(T).GetProperty("Id").GetValue(t, null) == id);
+            list.RemoveAll(t => (string)IdProperty.GetValue(t, null) == id);
             Save(list);
         }
 

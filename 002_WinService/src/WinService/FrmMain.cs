@@ -3,7 +3,6 @@ using InterFace;
 using System;
 using System.Drawing;
 using System.Windows.Forms;
-using WinService.Cols;
 using WinService.Help;
 using WinService.Model;
 
@@ -33,7 +32,6 @@ namespace WinService
 
         private void BindList()
         {
-            dSkinListBox1.Template = typeof(ContentItem);
             dSkinListBox1.DataSource = help.GetList();
         }
 
@@ -69,6 +67,7 @@ namespace WinService
             this.dSkinListBox1.BackColor = System.Drawing.Color.WhiteSmoke;
             this.dSkinListBox1.Dock = System.Windows.Forms.DockStyle.Fill;
             this.dSkinListBox1.Name = "dSkinListBox1";
+            this.dSkinListBox1.Template = typeof(WinService.Cols.ContentItem);
             this.ClientSize = new System.Drawing.Size(844, 520);
             this.Controls.Add(this.dSkinListBox1);
             this.Controls.Add(this.dSkinPanel1);
