@@ -31,12 +31,18 @@ namespace PridaLor.Help
         /// </summary>
         public static List<HardDisk> GetHardDisk()
         {
-            return DriveInfo.GetDrives().Where(d => d.IsReady).Select(d => new HardDisk
+            List<HardDisk> disks = new List<HardDisk>();
+            foreach (DriveInfo drive in DriveInfo.GetDrives().Where(d => d.IsReady))
             {
-                Name = d.Name.TrimEnd('\\', '/').Length == 0 ? "/." : d.Name.TrimEnd('\\', '/'),
-                FreeSpace = d.AvailableFreeSpace,
-                TotalSize = d.TotalSize
-            }).ToList();
+                string name = drive.Name.TrimEnd('\\', '/');
+                disks.Add(new HardDisk
+                {
+                    Name = name.Length == 0 ? "/." : name,
+                    FreeSpace = drive.AvailableFreeSpace,
+                    TotalSize = drive.TotalSize
+                });
+            }
+            return disks;
         }
     }
 }
