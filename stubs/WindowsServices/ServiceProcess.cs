@@ -66,19 +66,25 @@ namespace System.ServiceProcess
 
         private void SetStatus(ServiceControllerStatus status)
         {
+            // Reading Status throws when the service is not installed.
             if (Status != status)
-                File.WriteAllText(StateFile, ((int)status).ToString());
+                WriteStatus(status);
         }
 
-        internal static void Register(string name)
+        private void WriteStatus(ServiceControllerStatus status)
+        {
+            File.WriteAllText(StateFile, ((int)status).ToString());
+        }
+
+        internal void Register()
         {
             Directory.CreateDirectory(Folder);
-            File.WriteAllText(Path.Combine(Folder, name), ((int)ServiceControllerStatus.Stopped).ToString());
+            WriteStatus(ServiceControllerStatus.Stopped);
         }
 
-        internal static void Remove(string name)
+        internal void Remove()
         {
-            File.Delete(Path.Combine(Folder, name));
+            File.Delete(StateFile);
         }
     }
 
@@ -89,13 +95,13 @@ namespace System.ServiceProcess
         public override void Install(System.Collections.IDictionary stateSaver)
         {
             base.Install(stateSaver);
-            ServiceController.Register(ServiceName);
+            new ServiceController(ServiceName).Register();
         }
 
         public override void Uninstall(System.Collections.IDictionary savedState)
         {
             base.Uninstall(savedState);
-            ServiceController.Remove(ServiceName);
+            new ServiceController(ServiceName).Remove();
         }
     }
 }
