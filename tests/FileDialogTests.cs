@@ -81,6 +81,21 @@ namespace Tests
             Assert.Equal(root, PathText);
             Assert.Contains("sub", Names);
 
+            // From a folder directly under the file system's root, up shows the root, and the folder opens again from there.
+            DirectoryInfo top = new DirectoryInfo(root);
+            string child = null;
+            while (top.Parent.Parent != null)
+            {
+                child = top.Name;
+                top = top.Parent;
+            }
+            content.GetCatalog(top.FullName);
+            ClickRow("上一层", "OnCellClick");
+            Assert.Equal(top.Parent.FullName, PathText);
+            ClickRow(top.Name, "OnCellDoubleClick");
+            Assert.Equal(top.FullName, PathText);
+            Assert.Contains(child, Names);
+
             content.GetCatalog(DiskHelp.GetHardDisk()[0].Name + "\\");
             ClickRow("上一层", "OnCellClick");
             Assert.Equal("计算机", PathText);
@@ -112,7 +127,7 @@ namespace Tests
             Assert.Equal("a.exe", content.txtFileName.Text);
             Ui.Field<DSkinButton>(content, "btnOpen").PerformClick();
 
-            Assert.Equal(root + "\\a.exe", returned);
+            Assert.Equal(Path.Combine(root, "a.exe"), returned);
             Assert.True(File.Exists(returned));
             Assert.Equal(returned, dialog.PathFileName);
             Assert.Equal("a.exe", dialog.SafeFileName);
@@ -125,7 +140,7 @@ namespace Tests
         {
             content.GetCatalog(Path.Combine(root, "sub"));
             ClickRow("inner.exe", "OnCellDoubleClick");
-            Assert.Equal(Path.Combine(root, "sub") + "\\inner.exe", returned);
+            Assert.Equal(Path.Combine(root, "sub", "inner.exe"), returned);
             Assert.False(frm.Visible);
         }
 

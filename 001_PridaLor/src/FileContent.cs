@@ -146,7 +146,7 @@ namespace PridaLor
 			this.SafeFileName = FullName;
 			this.Path = path;
 			// For example, "D:\Docs" and "a.txt" give "D:\Docs\a.txt".
-			this.PathFileName = this.Path + "\\" + this.SafeFileName;
+			this.PathFileName = System.IO.Path.Combine(this.Path, this.SafeFileName);
 			FileDialogFrm topLevelControl = base.FindForm() as FileDialogFrm;
 			// The path is handed to the dialog before it closes.
 			topLevelControl.ReturnFile(this.PathFileName);
@@ -201,7 +201,7 @@ namespace PridaLor
 					this.ReturnFile(this.txtPath.Text, e.Item.Cells[1].Value.ToString());
 					return;
 				}
-				this.GetCatalog(this.txtPath.Text = this.txtPath.Text + "\\" + e.Item.Cells[1].Value.ToString());
+				this.GetCatalog(this.txtPath.Text = System.IO.Path.Combine(this.txtPath.Text, e.Item.Cells[1].Value.ToString()));
 			}
 		}
 
