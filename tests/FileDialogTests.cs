@@ -1,5 +1,6 @@
 using DSkin.Controls;
 using DSkin.DirectUI;
+using Microsoft.Win32;
 using PridaLor;
 using PridaLor.Help;
 using System;
@@ -103,6 +104,17 @@ namespace Tests
         }
 
         [Fact]
+        public void AFolderThatCannotBeOpenedIsReportedAndThePathAndListStay()
+        {
+            content.GetCatalog(root);
+            Directory.Delete(Path.Combine(root, "sub"), true);
+            string message = Ui.MessageBoxText(() => ClickRow("sub", "OnCellDoubleClick"));
+            Assert.NotNull(message);
+            Assert.Equal(root, PathText);
+            Assert.Equal(new[] { "上一层", "sub", "a.exe" }, Names);
+        }
+
+        [Fact]
         public void ChangingTheFileTypeListsTheFolderAgain()
         {
             content.GetCatalog(root);
@@ -148,24 +160,27 @@ namespace Tests
         public void OpenWithoutAFileNameAsksForOneAndStaysOpen()
         {
             content.GetCatalog(root);
-            // Under Mono the message box is a form that keeps its text in msgbox_text.
-            string message = null;
-            Timer timer = new Timer { Interval = 200 };
-            timer.Tick += (s, e) =>
-            {
-                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
-                if (box != null)
-                {
-                    timer.Stop();
-                    message = Ui.Field<string>(box, "msgbox_text");
-                    box.Close();
-                }
-            };
-            timer.Start();
-            Ui.Field<DSkinButton>(content, "btnOpen").PerformClick();
+            string message = Ui.MessageBoxText(() => Ui.Field<DSkinButton>(content, "btnOpen").PerformClick());
             Assert.Equal("请先选择一个文件", message);
             Assert.Null(returned);
             Assert.True(frm.Visible);
+        }
+
+        [Fact]
+        public void TheStartMenuFolderIsReadFromItsRegistryValue()
+        {
+            using (RegistryKey folders = Registry.CurrentUser.CreateSubKey(@"software\microsoft\windows\currentversion\explorer\shell folders"))
+            {
+                folders.SetValue("Start Menu", root);
+                try
+                {
+                    Assert.Equal(root, SpecialSysPathHelp.GetFolderPath(SpecialSysPathHelp.PathType.Startmenu));
+                }
+                finally
+                {
+                    folders.DeleteValue("Start Menu");
+                }
+            }
         }
 
         [Fact]

@@ -2,6 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Configuration.Install;
 using System.Diagnostics;
+using System.Linq;
 using System.Reflection;
 using System.ServiceProcess;
 using System.Threading;
@@ -51,6 +52,30 @@ namespace Tests
         public static void DoubleClick(Control control)
         {
             Call(control, "OnDoubleClick", EventArgs.Empty);
+        }
+
+        /// <summary>
+        /// Runs the action, closes the message box that it shows and returns the box's text, or null
+        /// if it showed none. Under Mono the message box is a form that keeps its text in msgbox_text.
+        /// </summary>
+        public static string MessageBoxText(Action action)
+        {
+            string message = null;
+            System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer { Interval = 200 };
+            timer.Tick += (s, e) =>
+            {
+                Form box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+                if (box != null)
+                {
+                    timer.Stop();
+                    message = Field<string>(box, "msgbox_text");
+                    box.Close();
+                }
+            };
+            timer.Start();
+            action();
+            timer.Dispose();
+            return message;
         }
 
         /// <summary>

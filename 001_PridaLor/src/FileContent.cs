@@ -120,13 +120,14 @@ namespace PridaLor
 			{
 				try
 				{
+					// Tag holds filter strings parallel to the combo items, picked by
+					// SelectedIndex. The folder is read before the view changes, so a folder that
+					// cannot be read leaves the path box and the list as they were.
+					List<string> tag = (List<string>)this.cboFileType.Tag;
+					List<Catalog> catalog = CatalogHelp.GetCatalog(path, tag[this.cboFileType.SelectedIndex]);
 					this.dSkinGridList1.Visible = true;
 					this.dSkinListBox1.Visible = false;
 					this.txtPath.Text = path;
-					// Tag holds filter strings parallel to the combo items, picked by
-					// SelectedIndex.
-					List<string> tag = (List<string>)this.cboFileType.Tag;
-					List<Catalog> catalog = CatalogHelp.GetCatalog(path, tag[this.cboFileType.SelectedIndex]);
 					// Row 0 is a synthetic "上一层" entry; both item handlers recognise it only by
 					// this text in the Name cell.
 					catalog.Insert(0, new Catalog()
@@ -135,8 +136,9 @@ namespace PridaLor
 					});
 					this.dSkinGridList1.DataSource = catalog;
 				}
-				catch (Exception)
+				catch (Exception ex)
 				{
+					MessageBox.Show(ex.Message);
 				}
 			}
 		}
@@ -201,7 +203,7 @@ namespace PridaLor
 					this.ReturnFile(this.txtPath.Text, e.Item.Cells[1].Value.ToString());
 					return;
 				}
-				this.GetCatalog(this.txtPath.Text = System.IO.Path.Combine(this.txtPath.Text, e.Item.Cells[1].Value.ToString()));
+				this.GetCatalog(System.IO.Path.Combine(this.txtPath.Text, e.Item.Cells[1].Value.ToString()));
 			}
 		}
 

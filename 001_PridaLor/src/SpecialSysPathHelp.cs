@@ -55,12 +55,13 @@ namespace PridaLor
         /// <returns></returns>
         public static string GetFolderPath(PathType type)
         {
-            // The enum member's name is used directly as the registry value name, so renaming a
-            // member breaks its lookup.
+            // The enum member's name is used directly as the registry value name, except for the
+            // start menu, whose value is "Start Menu"; renaming a member breaks its lookup.
             RegistryKey regSeg = OpenRegistryPath(Registry.CurrentUser, @"\software\microsoft\windows\currentversion\explorer\shell folders");
             // This throws if the key or the value is absent, since neither result is checked for
             // null.
-            return regSeg.GetValue(type.ToString()).ToString();
+            using (regSeg)
+                return regSeg.GetValue(type == PathType.Startmenu ? "Start Menu" : type.ToString()).ToString();
         }
 
         /// <summary>
@@ -81,14 +82,18 @@ namespace PridaLor
             // The path must start with a backslash, which is dropped here; adding one at the end
             // lets the loop consume every segment, e.g. "\a\b" becomes "a\b\".
             s = s.Remove(0, 1) + "\\";
+            RegistryKey key = root;
             while (s.IndexOf("\\") != -1)
             {
-                // OpenSubKey returns null for a missing segment, so the next pass throws;
-                // intermediate keys are never closed.
-                root = root.OpenSubKey(s.Substring(0, s.IndexOf("\\")));
+                // OpenSubKey returns null for a missing segment, so the next pass throws; each
+                // intermediate key is closed once the next one is open.
+                RegistryKey subKey = key.OpenSubKey(s.Substring(0, s.IndexOf("\\")));
+                if (key != root)
+                    key.Close();
+                key = subKey;
                 s = s.Remove(0, s.IndexOf("\\") + 1);
             }
-            return root;
+            return key;
         }
     }
 }
