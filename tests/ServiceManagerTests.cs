@@ -122,7 +122,7 @@ namespace Tests
         }
 
         [Fact]
-        public void AddOnAFileThatIsNoAssemblySavesNothing()
+        public void AddOnAFileThatIsNoAssemblySaysWhyAndSavesNothing()
         {
             string text = Path.GetFullPath("note.txt");
             File.WriteAllText(text, "not an assembly");
@@ -130,7 +130,8 @@ namespace Tests
             {
                 add.Show();
                 Ui.Field<DSkinTextBox>(add, "txtPath").Text = text;
-                Assert.ThrowsAny<BadImageFormatException>(() => Ui.Field<DSkinButton>(add, "btnOk").PerformClick());
+                Assert.NotNull(Ui.MessageBoxText(() => Ui.Field<DSkinButton>(add, "btnOk").PerformClick()));
+                Assert.True(add.Visible);
             }
             Assert.Empty(saved.GetList());
         }
@@ -154,6 +155,27 @@ namespace Tests
             Assert.True(waited);
             Assert.Equal(4, SystemServicesHelp.GetSystemServiceStatus(TestServiceInstaller.Name));
             Assert.NotSame(playImage, button.Image);
+        }
+
+        [Fact]
+        public void StartFromAnItemReportsAServiceThatDoesNotComeUp()
+        {
+            // The file installs XdTestService, so the entry's own service is never there to start.
+            saved.Add(new SysService { Title = "丙", Name = "XdMissingService", Path = ServiceFile, Memo = "", IsStart = false });
+            Open();
+            ContentItem item = Items[0];
+
+            Ui.Click(Ui.Field<DuiPictureBox>(item, "btnStatic"));
+            Ui.WaitFor(() => Label(item, "lblStatus") == "启动失败" && Application.OpenForms.Count == 1);
+        }
+
+        [Fact]
+        public void RestartStopsARunningServiceAndStartsItAgain()
+        {
+            Install();
+            SystemServicesHelp.SystemServiceOpen(TestServiceInstaller.Name);
+            Assert.True(SystemServicesHelp.SystemServiceReStart(TestServiceInstaller.Name));
+            Assert.Equal(4, SystemServicesHelp.GetSystemServiceStatus(TestServiceInstaller.Name));
         }
 
         [Fact]

@@ -57,11 +57,10 @@ namespace System.ServiceProcess
             SetStatus(ServiceControllerStatus.Stopped);
         }
 
-        public void Continue()
+        public void WaitForStatus(ServiceControllerStatus desiredStatus)
         {
-            if (Status != ServiceControllerStatus.Paused)
-                throw new InvalidOperationException("Cannot resume " + ServiceName + " service on computer '.'.");
-            SetStatus(ServiceControllerStatus.Running);
+            while (Status != desiredStatus)
+                System.Threading.Thread.Sleep(250);
         }
 
         private void SetStatus(ServiceControllerStatus status)

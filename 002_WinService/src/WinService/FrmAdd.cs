@@ -46,8 +46,18 @@ namespace WinService
         private void btnOk_Click(object sender, EventArgs e)
         {
             // The service name comes from loading the file itself, not from its file name, so an
-            // empty or non-assembly path makes this call fail before anything is saved.
-            string name = SystemServicesHelp.GetServiceName(txtPath.Text);
+            // empty or non-assembly path makes this call fail: the reason is shown and nothing is
+            // saved.
+            string name;
+            try
+            {
+                name = SystemServicesHelp.GetServiceName(txtPath.Text);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "无法读取服务名");
+                return;
+            }
             SysService s = new SysService
             {
                 IsStart = cekStart.Checked,

@@ -65,13 +65,16 @@ namespace WinService.Cols
         }
 
         bool IsStart = false;
+        int IsBusy = 0;
         /// <summary>
         /// Toggles the service off a pool thread so the waits below do not freeze the UI; IsStart
-        /// picks stop versus install-and-start.
+        /// picks stop versus install-and-start. A click while a toggle is still running is ignored.
         /// </summary>
         private void btnStatic_MouseClick(object sender, DSkin.DirectUI.DuiMouseEventArgs e)
         {
-            ThreadPool.QueueUserWorkItem(o =>
+            if (Interlocked.Exchange(ref IsBusy, 1) == 1)
+                return;
+            WaitCallback toggle = o =>
             {
                 if (IsStart)
                 {
@@ -87,9 +90,9 @@ namespace WinService.Cols
                         return;
                     }
 
-                    // Polls every 100 ms with no upper bound; a service that never reaches a
-                    // stopped or paused status keeps this thread looping and the loading window
-                    // open.
+                    // Polls every 100 ms for up to 30 s; a service that has not reached a stopped
+                    // or paused status by then has failed to stop.
+                    DateTime stopBy = DateTime.Now.AddSeconds(30);
                     while (true)
                     {
                         string vv = SystemServicesHelp.GetSystemServiceStatusString(Eval("Name").ToString());
@@ -98,6 +101,12 @@ namespace WinService.Cols
                             lblStatus.Text = "服务已暂停";
                             IsStart = false;
                             break;
+                        }
+                        if (DateTime.Now > stopBy)
+                        {
+                            lblStatus.Text = "停止失败";
+                            Loading.LoadingWin.Close();
+                            return;
                         }
                         System.Threading.Thread.Sleep(100);
                     }
@@ -138,8 +147,8 @@ namespace WinService.Cols
                         return;
                     }
 
-                    // Waits only for the running status, so a service that fails after starting
-                    // leaves this loop spinning.
+                    // Waits while the service is starting; any status other than starting or
+                    // running means the start failed or the service stopped again.
                     while (true)
                     {
                         string vv = SystemServicesHelp.GetSystemServiceStatusString(Eval("Name").ToString());
@@ -149,6 +158,12 @@ namespace WinService.Cols
                             IsStart = true;
                             break;
                         }
+                        if (vv != "服务正在启动")
+                        {
+                            lblStatus.Text = "启动失败";
+                            Loading.LoadingWin.Close();
+                            return;
+                        }
                         System.Threading.Thread.Sleep(100);
                     }
 
@@ -156,6 +171,17 @@ namespace WinService.Cols
                 }
 
                 Loading.LoadingWin.Close();
+            };
+            ThreadPool.QueueUserWorkItem(o =>
+            {
+                try
+                {
+                    toggle(o);
+                }
+                finally
+                {
+                    IsBusy = 0;
+                }
             });
         }
  

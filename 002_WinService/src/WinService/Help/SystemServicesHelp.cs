@@ -65,11 +65,12 @@ namespace WinService.Help
             {
                 using (ServiceController control = new ServiceController(serviceName))
                 {
-                    // Continue resumes a paused service; it is only requested here when the status
-                    // is Running.
+                    // A running service is stopped, and started again once it has stopped.
                     if (control.Status == ServiceControllerStatus.Running)
                     {
-                        control.Continue();
+                        control.Stop();
+                        control.WaitForStatus(ServiceControllerStatus.Stopped);
+                        control.Start();
                     }
                 }
                 return true;
@@ -156,20 +157,31 @@ namespace WinService.Help
         /// </summary>
         public static void InstallService(IDictionary stateSaver, string filepath, ref string ServiceName)
         {
-            // The assembly is loaded through LocalLoader and unloaded once the name is read; an
-            // exception skips Unload.
+            // The assembly is loaded through LocalLoader and unloaded once the name is read, also
+            // when loading or installing throws.
             LocalLoader loader = new LocalLoader();
-            loader.LoadAssembly(filepath);
-            ServiceName = loader.InstallService();
-            loader.Unload();
+            try
+            {
+                loader.LoadAssembly(filepath);
+                ServiceName = loader.InstallService();
+            }
+            finally
+            {
+                loader.Unload();
+            }
         }
         public static string GetServiceName(string filepath)
         {
             LocalLoader loader = new LocalLoader();
-            loader.LoadAssembly(filepath);
-            string name = loader.GetServiceName();
-            loader.Unload();
-            return name;
+            try
+            {
+                loader.LoadAssembly(filepath);
+                return loader.GetServiceName();
+            }
+            finally
+            {
+                loader.Unload();
+            }
         }
         public static bool ServiceIsExisted(string serviceName)
         {
@@ -184,9 +196,15 @@ namespace WinService.Help
         {
             LocalLoader loader = new LocalLoader();
 
-            loader.LoadAssembly(filepath);
-            loader.UnInstallService();
-            loader.Unload();
+            try
+            {
+                loader.LoadAssembly(filepath);
+                loader.UnInstallService();
+            }
+            finally
+            {
+                loader.Unload();
+            }
         }
     }
    
