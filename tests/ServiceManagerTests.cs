@@ -6,6 +6,7 @@ using PridaLor;
 using System;
 using System.IO;
 using System.Linq;
+using System.ServiceProcess;
 using System.Windows.Forms;
 using WinService;
 using WinService.Cols;
@@ -83,7 +84,7 @@ namespace Tests
             Install();
             Save("甲", isStart: true);
             Open();
-            Assert.Equal(4, SystemServicesHelp.GetSystemServiceStatus(TestServiceInstaller.Name));
+            Assert.Equal((int)ServiceControllerStatus.Running, SystemServicesHelp.GetSystemServiceStatus(TestServiceInstaller.Name));
             Assert.Equal("服务正在运行", Label(Items[0], "lblStatus"));
         }
 
@@ -153,7 +154,7 @@ namespace Tests
                 return Label(item, "lblStatus") == "服务正在运行" && Application.OpenForms.Count == 1;
             });
             Assert.True(waited);
-            Assert.Equal(4, SystemServicesHelp.GetSystemServiceStatus(TestServiceInstaller.Name));
+            Assert.Equal((int)ServiceControllerStatus.Running, SystemServicesHelp.GetSystemServiceStatus(TestServiceInstaller.Name));
             Assert.NotSame(playImage, button.Image);
         }
 
@@ -175,7 +176,7 @@ namespace Tests
             Install();
             SystemServicesHelp.SystemServiceOpen(TestServiceInstaller.Name);
             Assert.True(SystemServicesHelp.SystemServiceReStart(TestServiceInstaller.Name));
-            Assert.Equal(4, SystemServicesHelp.GetSystemServiceStatus(TestServiceInstaller.Name));
+            Assert.Equal((int)ServiceControllerStatus.Running, SystemServicesHelp.GetSystemServiceStatus(TestServiceInstaller.Name));
         }
 
         [Fact]
@@ -190,7 +191,7 @@ namespace Tests
 
             Ui.Click(Ui.Field<DuiPictureBox>(item, "btnStatic"));
             Ui.WaitFor(() => Label(item, "lblStatus") == "服务已暂停" && Application.OpenForms.Count == 1);
-            Assert.Equal(1, SystemServicesHelp.GetSystemServiceStatus(TestServiceInstaller.Name));
+            Assert.Equal((int)ServiceControllerStatus.Stopped, SystemServicesHelp.GetSystemServiceStatus(TestServiceInstaller.Name));
         }
 
         [Theory]

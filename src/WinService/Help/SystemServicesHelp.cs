@@ -112,29 +112,27 @@ namespace WinService.Help
                 using (ServiceController control = new ServiceController(serviceName))
                 {
                     string info = string.Empty;
-                    // Cases 1 to 7 follow the ServiceControllerStatus numbering: Stopped,
-                    // StartPending, StopPending, Running, ContinuePending, PausePending, Paused.
-                    switch ((int)control.Status)
+                    switch (control.Status)
                     {
-                        case 1:
+                        case ServiceControllerStatus.Stopped:
                             info = "服务未运行";
                             break;
-                        case 2:
+                        case ServiceControllerStatus.StartPending:
                             info = "服务正在启动";
                             break;
-                        case 3:
+                        case ServiceControllerStatus.StopPending:
                             info = "服务正在停止";
                             break;
-                        case 4:
+                        case ServiceControllerStatus.Running:
                             info = "服务正在运行";
                             break;
-                        case 5:
+                        case ServiceControllerStatus.ContinuePending:
                             info = "服务即将继续";
                             break;
-                        case 6:
+                        case ServiceControllerStatus.PausePending:
                             info = "服务即将暂停";
                             break;
-                        case 7:
+                        case ServiceControllerStatus.Paused:
                             info = "服务已暂停";
                             break;
                         case 0:
