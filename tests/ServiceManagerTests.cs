@@ -26,7 +26,7 @@ namespace Tests
         public ServiceManagerTests()
         {
             Environment.CurrentDirectory = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), Path.GetRandomFileName())).FullName;
-            saved = new EditHelp<SysService>(PathHelp.SysPach);
+            saved = new EditHelp<SysService>(PathHelp.SysPath);
             Uninstall();
         }
 

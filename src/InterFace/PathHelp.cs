@@ -5,6 +5,6 @@ namespace InterFace
         /// <summary>
         /// Relative path, so it resolves against the current working directory.
         /// </summary>
-        public static readonly string SysPach = "Config\\SysService.xml";
+        public static readonly string SysPath = "Config\\SysService.xml";
     }
 }

@@ -110,8 +110,7 @@ namespace PridaLor
 			this.dSkinListBox1.ItemSize = new Size(270, 70);
 			this.dSkinListBox1.SelectionMode = SelectionModes.One;
 			this.dSkinListBox1.Template = typeof(MyComputerTemplate);
-			List<HardDisk> hardDisk = DiskHelp.GetHardDisk();
-			this.dSkinListBox1.DataSource = hardDisk;
+			this.dSkinListBox1.DataSource = DiskHelp.GetHardDisk();
 		}
 
 		public void GetCatalog(string path)
@@ -143,9 +142,9 @@ namespace PridaLor
 			}
 		}
 
-		private void ReturnFile(string path, string FullName)
+		private void ReturnFile(string path, string fileName)
 		{
-			this.SafeFileName = FullName;
+			this.SafeFileName = fileName;
 			this.Path = path;
 			// For example, "D:\Docs" and "a.txt" give "D:\Docs\a.txt".
 			this.PathFileName = System.IO.Path.Combine(this.Path, this.SafeFileName);

@@ -18,7 +18,7 @@ namespace WinService
     /// </summary>
     public class FrmAdd : FrmBase
     {
-        EditHelp<SysService> help = new EditHelp<SysService>(PathHelp.SysPach);
+        EditHelp<SysService> help = new EditHelp<SysService>(PathHelp.SysPath);
         public FrmAdd()
         {
             InitializeComponent();

@@ -13,7 +13,7 @@ namespace WinService
     /// </summary>
     public class FrmMain : FrmBase
     {
-        private readonly EditHelp<SysService> help = new EditHelp<SysService>(PathHelp.SysPach);
+        private readonly EditHelp<SysService> help = new EditHelp<SysService>(PathHelp.SysPath);
 
         public FrmMain()
         {

@@ -95,8 +95,8 @@ namespace WinService.Cols
                     DateTime stopBy = DateTime.Now.AddSeconds(30);
                     while (true)
                     {
-                        string vv = SystemServicesHelp.GetSystemServiceStatusString(Eval("Name").ToString());
-                        if (vv == "服务已暂停" || vv == "服务未运行")
+                        string status = SystemServicesHelp.GetSystemServiceStatusString(Eval("Name").ToString());
+                        if (status == "服务已暂停" || status == "服务未运行")
                         {
                             lblStatus.Text = "服务已暂停";
                             IsStart = false;
@@ -119,14 +119,14 @@ namespace WinService.Cols
                     // start path as an installed but stopped service.
                     if (!SystemServicesHelp.ServiceIsExisted(Eval("Name").ToString()))
                     {
-                        string vv = "";
+                        string serviceName = "";
                         Loading.LoadingWin.Show("正在安装服务");
 
                         try
                         {
-                            // The null first argument and the ref message come from the helper's
-                            // signature; the message is not read afterwards.
-                            SystemServicesHelp.InstallService(null, Eval("Path").ToString(), ref vv);
+                            // The null first argument and the ref service name come from the
+                            // helper's signature; the name is not read afterwards.
+                            SystemServicesHelp.InstallService(null, Eval("Path").ToString(), ref serviceName);
                         }
                         catch
                         {
@@ -151,14 +151,14 @@ namespace WinService.Cols
                     // running means the start failed or the service stopped again.
                     while (true)
                     {
-                        string vv = SystemServicesHelp.GetSystemServiceStatusString(Eval("Name").ToString());
-                        if (vv == "服务正在运行")
+                        string status = SystemServicesHelp.GetSystemServiceStatusString(Eval("Name").ToString());
+                        if (status == "服务正在运行")
                         {
                             lblStatus.Text = "服务正在运行";
                             IsStart = true;
                             break;
                         }
-                        if (vv != "服务正在启动")
+                        if (status != "服务正在启动")
                         {
                             lblStatus.Text = "启动失败";
                             Loading.LoadingWin.Close();
@@ -212,8 +212,7 @@ namespace WinService.Cols
                     Loading.LoadingWin.Show("正在删除");
                     // Deletes the record by Id from the saved list file, then removes this item
                     // from its list box.
-                    InterFace.EditHelp<Model.SysService> _EditHelp = new InterFace.EditHelp<Model.SysService>(InterFace.PathHelp.SysPach);
-                    _EditHelp.Del(Eval("Id").ToString());
+                    new InterFace.EditHelp<Model.SysService>(InterFace.PathHelp.SysPath).Del(Eval("Id").ToString());
 
                     this.DSkinListBox.Items.Remove(this);
                     Loading.LoadingWin.Close();

@@ -25,25 +25,25 @@ namespace WinService.Help
         /// </summary>
         public static void SetFieldToControl<T>(T t, params Control[] col)
         {
-            var coleer = t.GetType().GetProperties().ToList();
-            foreach (var item in coleer)
+            var properties = t.GetType().GetProperties().ToList();
+            foreach (var item in properties)
             {
-                object a = item.GetValue(t, null);
-                if (a != null)
+                object value = item.GetValue(t, null);
+                if (value != null)
                 {
                     try
                     {
-                        if (a.GetType().ToString() != "System.DateTime")
+                        if (value.GetType().ToString() != "System.DateTime")
                         {
                             // First throws when no control matches, and the empty catch skips that
                             // property silently.
-                            col.First(c => c.Name.ToLower() == ("txt" + item.Name).ToString().ToLower()).Text = a.ToString();
+                            col.First(c => c.Name.ToLower() == ("txt" + item.Name).ToLower()).Text = value.ToString();
                         }
                         else
                         {
                             // DateTime values use a fixed 24-hour format, e.g. "2000-01-31
                             // 13:05:00".
-                            col.First(c => c.Name.ToLower() == ("txt" + item.Name).ToString().ToLower()).Text = Convert.ToDateTime(a).ToString("yyyy-MM-dd HH:mm:ss");
+                            col.First(c => c.Name.ToLower() == ("txt" + item.Name).ToLower()).Text = Convert.ToDateTime(value).ToString("yyyy-MM-dd HH:mm:ss");
                         }
                     }
                     catch
